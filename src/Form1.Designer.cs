@@ -115,6 +115,7 @@ namespace GP4100S2tool
             this.buttonSend.TabIndex = 8;
             this.buttonSend.Text = "送信";
             this.buttonSend.UseVisualStyleBackColor = true;
+            this.buttonSend.Click += new System.EventHandler(this.buttonSend_Click);
             // 
             // textBoxLog
             // 
