@@ -90,20 +90,20 @@ namespace GP4100S2tool
         public byte[] ConvertStrToBytes(string str)
         {
             byte[][] buf = new byte[str.Length][];
-            byte[] obuf = new byte[str.Length];
+            byte[] obuf = new byte[str.Length * 2];
             char[] mes = str.ToCharArray();
 
             int o = 0;
             for (int n = 0; n < mes.Length; n++)
             {
-                buf[n] = BitConverter.GetBytes(mes[n]);
-                for (int a = 0; a < buf[n].Length - 1; a++)
+                buf[n] = Encoding.GetEncoding(932).GetBytes(mes, n, 1);
+                for (int a = 0; a < buf[n].Length; a++)
                 {
                     obuf[o + a] = buf[n][a];
                 }
-                o += buf[n].Length - 1;
+                o += buf[n].Length;
             }
-            return obuf;
+            return obuf.Take(o).ToArray();
         }
 
         /// <summary>

@@ -74,6 +74,11 @@ namespace GP4100S2tool
 
             // [0-1] 製品番号, [2-3] バージョン, [4-9] MACアドレス, [10-] 名前 (Shift_JIS, NUL 終端)
             WriteLog("応答: " + baseFunc.ConvertBytesToStr2(rcv, 0, rcv.Length));
+            if (rcv.Length < 10)
+            {
+                WriteLog("応答が正しくありません");
+                return;
+            }
             sckInf.FormMode = baseFunc.Byte2ToInt(rcv[0], rcv[1]);
             sckInf.DstVer = baseFunc.Byte2ToInt(rcv[2], rcv[3]);
             sckInf.DstMacAds = new byte[6];

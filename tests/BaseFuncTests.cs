@@ -12,6 +12,7 @@ namespace GP4100S2tool.Tests
             // "テスト" (Shift_JIS), NUL, "A"
             byte[] sjis = { 0x83, 0x65, 0x83, 0x58, 0x83, 0x67, 0x00, 0x41 };
             Assert.Equal("テスト", baseFunc.ConvertBytesToStr(sjis, sjis.Length));
+            Assert.Equal(new byte[] { 0x41, 0x83, 0x65 }, baseFunc.ConvertStrToBytes("Aテ"));
 
             byte[] ctrl = { 0x41, 0x0D, 0x42, 0x00, 0x43 };
             Assert.Equal("A<0Dh>B", baseFunc.ConvertBytesToStr2(ctrl, ctrl.Length));

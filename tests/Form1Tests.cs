@@ -1,3 +1,6 @@
+using System.Net;
+using System.Net.Sockets;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using GpDeviceStub;
 using Xunit;
@@ -67,6 +70,18 @@ namespace GP4100S2tool.Tests
                 Assert.Contains("ポート番号が正しくありません: abc", Send(form, "abc", "1"));
                 Assert.Empty(device.Received);
                 Assert.Contains("応答なし", Send(form, device.Port.ToString(), "2"));
+
+                // 10 バイトに満たない応答
+                using (UdpClient other = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+                {
+                    Task.Run(() =>
+                    {
+                        IPEndPoint from = null;
+                        other.Receive(ref from);
+                        other.Send(new byte[] { 2, 0, 1 }, 3, from);
+                    });
+                    Assert.Contains("応答が正しくありません", Send(form, ((IPEndPoint)other.Client.LocalEndPoint).Port.ToString(), "1"));
+                }
             }
             device.Close();
         }
