@@ -154,7 +154,7 @@ namespace GP4100S2tool
         /// <param name="dst"></param>
         /// <param name="dat"></param>
         /// <param name="size"></param>
-        public void SeMemoryByte2(ref byte[] dst, int dstStartPos, byte dat, int size)
+        public void SetMemoryByte2(ref byte[] dst, int dstStartPos, byte dat, int size)
         {
             for (int x = 0; x < size; x++)
             {
@@ -167,9 +167,9 @@ namespace GP4100S2tool
         /// <param name="dst"></param>
         /// <param name="dat"></param>
         /// <param name="size"></param>
-        public void SeMemoryByte(ref byte[] dst, byte dat, int size)
+        public void SetMemoryByte(ref byte[] dst, byte dat, int size)
         {
-            SeMemoryByte2(ref dst, 0, dat, size);
+            SetMemoryByte2(ref dst, 0, dat, size);
         }
         /// <summary>
         /// dat の size[byte] 分 dst をセットする。
@@ -177,7 +177,7 @@ namespace GP4100S2tool
         /// <param name="dst"></param>
         /// <param name="dat"></param>
         /// <param name="size"></param>
-        public void SeMemoryInt2(ref int[] dst, int dstStartPos, int dat, int size)
+        public void SetMemoryInt2(ref int[] dst, int dstStartPos, int dat, int size)
         {
             for (int x = 0; x < size; x++)
             {
@@ -190,9 +190,9 @@ namespace GP4100S2tool
         /// <param name="dst"></param>
         /// <param name="dat"></param>
         /// <param name="size"></param>
-        public void SeMemoryInt(ref int[] dst, int dat, int size)
+        public void SetMemoryInt(ref int[] dst, int dat, int size)
         {
-            SeMemoryInt2(ref dst, 0, dat, size);
+            SetMemoryInt2(ref dst, 0, dat, size);
         }
 
 
