@@ -30,8 +30,7 @@ namespace GP4100S2tool
                 dst[n] = bytes[n];
             }
 
-            string mes = Encoding.GetEncoding(932).GetString(dst);
-            return mes;
+            return Encoding.GetEncoding(932).GetString(dst);
         }
 
 
@@ -227,7 +226,7 @@ namespace GP4100S2tool
         {
             int i = 0;
 
-            i = (int)Dat1;
+            i = Dat1;
             i <<= 8;
             i |= Dat0;
             return i;
@@ -243,7 +242,7 @@ namespace GP4100S2tool
         {
             int i = 0;
 
-            i = (int)Dat3;
+            i = Dat3;
             i <<= 8;
             i |= Dat2;
             i <<= 8;
@@ -265,7 +264,7 @@ namespace GP4100S2tool
         {
             UInt64 l = 0;
 
-            l = (UInt32)d;
+            l = d;
             l <<= 8;
             l |= c;
             l <<= 8;
@@ -285,7 +284,7 @@ namespace GP4100S2tool
         {
             UInt16 l = 0;
 
-            l = (UInt16)b;
+            l = b;
             l <<= 8;
             l |= a;
             return l;
@@ -300,7 +299,7 @@ namespace GP4100S2tool
         {
             int i = 0;
 
-            i = (int)Dat;
+            i = Dat;
 
             if ((i >= 0x30) && (i <= 0x39))
             {
@@ -380,10 +379,7 @@ namespace GP4100S2tool
                     }
                 }
             }
-            System.Text.Encoding WinShiftJIS = System.Text.Encoding.GetEncoding("Shift_JIS");
-
-            string mes = WinShiftJIS.GetString(tmp);
-            return mes;
+            return Encoding.GetEncoding("Shift_JIS").GetString(tmp);
         }
 
 
